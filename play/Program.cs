@@ -31,17 +31,17 @@ public static class Program {
 		string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
 		string argument = words.Length > 1 ? words[1].Trim() : null;
 		GameObject target = argument == null ? null : Find(argument);
+		GUITexture button = target == null ? null : target.GetComponent<GUITexture>();
 		int frames = 1;
 		bool look = false;
 		KeyCode key;
 		float seconds;
 		switch (words.Length == 0 ? "" : words[0]) {
-			case "touch" when target != null && target.GetComponent<GUITexture>() != null:
-				Engine.touches.Add(new Touch { position = target.GetComponent<GUITexture>().pixelInset.center, phase = TouchPhase.Began });
+			case "touch" when button != null:
+				Engine.touches.Add(new Touch { position = button.pixelInset.center, phase = TouchPhase.Began });
 				break;
 			case "release":
-				GUITexture over = target == null ? null : target.GetComponent<GUITexture>();
-				Engine.touches.Add(new Touch { position = over == null ? new Vector2(-1f, -1f) : over.pixelInset.center, phase = TouchPhase.Ended });
+				Engine.touches.Add(new Touch { position = button == null ? new Vector2(-1f, -1f) : button.pixelInset.center, phase = TouchPhase.Ended });
 				break;
 			case "key" when Enum.TryParse(argument, out key):
 				Engine.keysDown.Add(key);
