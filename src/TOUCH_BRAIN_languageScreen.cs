@@ -286,10 +286,9 @@ public class TOUCH_BRAIN_languageScreen : MonoBehaviour {
 	/// Disables whichever input is active.
 	/// </summary>
 	private void killInput(){
-		bool doneBool = true;
 		if (!joystickConnected){
 			inputTouchLanguage.enabled = false;
-		} else if (joystickConnected == doneBool){
+		} else {
 			inputMfiLanguage.enabled = false;
 		}
 	}
