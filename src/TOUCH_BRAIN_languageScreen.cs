@@ -321,7 +321,7 @@ public class TOUCH_BRAIN_languageScreen : MonoBehaviour {
 	/// "1.7", and 960/640 gives "1.5". Other ratios leave the camera unchanged.
 	/// </summary>
 	private void setGuiScale (){
-		widthHeightRatio = (float)Screen.width / (float)Screen.height;
+		widthHeightRatio = (float)Screen.width / Screen.height;
 		aspectString = widthHeightRatio.ToString();
 		ratioString = aspectString[0].ToString();
 		ratioString += aspectString[1].ToString();
